@@ -8,7 +8,7 @@ public sealed partial class sanguoSerializer : ProtoBuf.Meta.TypeModel
     /// passed in is cast to the type that belongs to the key. A null value passes every cast. A
     /// non-null value of a different type throws InvalidCastException before any data is read.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
     {
         // Each key is bound to exactly one message type. If a type is moved to another number,
         // data tagged with the old number is handed to the wrong reader, because no check here
