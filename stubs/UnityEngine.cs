@@ -32,8 +32,8 @@ namespace UnityEngine
     public static class Resources
     {
         /// <summary>
-        /// Reads Assets/Resources/path.(any extension) under the working directory as UTF-8 text;
-        /// null when there is no such file.
+        /// Reads Assets/Resources/path.(any extension but the .meta Unity keeps beside each asset)
+        /// under the working directory as UTF-8 text; null when there is no such file.
         /// </summary>
         public static T Load<T>(string path) where T : Object
         {
@@ -43,7 +43,7 @@ namespace UnityEngine
             {
                 return null;
             }
-            string[] files = Directory.GetFiles(strDir, Path.GetFileName(strFull) + ".*");
+            string[] files = Array.FindAll(Directory.GetFiles(strDir, Path.GetFileName(strFull) + ".*"), f => !f.EndsWith(".meta"));
             if (files.Length == 0)
             {
                 return null;

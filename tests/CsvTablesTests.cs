@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -54,6 +55,19 @@ public class CsvTablesTests
         Assert.Equal(0.5f, Got(t.GetBonus(1, out fBonus), fBonus));
         Missing(t.GetBonus(3, out fBonus), fBonus, 0f);
         Missing(t.Getd(3, out nId), nId, 0);
+
+        // The table's "0.5" is read alike where the player's culture writes decimals with a comma.
+        CultureInfo kCulture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            LoadAll();
+            Assert.Equal(0.5f, Got(CSVCommanderSuicongBonus.Instance().GetBonus(1, out fBonus), fBonus));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = kCulture;
+        }
     }
 
     [Fact]

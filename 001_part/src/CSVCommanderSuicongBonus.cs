@@ -117,7 +117,7 @@ public class CSVCommanderSuicongBonus
 				{
 					Debug.LogError(string.Format("Column is less than 2 in Line {0} CSVCommanderSuicongBonus", linenum));
 				} 
-				item.fBonus = float.Parse(field[1]);
+				item.fBonus = float.Parse(field[1], System.Globalization.CultureInfo.InvariantCulture);
 				// A duplicate id is logged, then Add throws ArgumentException, which ends loading
 				// at this row.
 				if (m_kItems.ContainsKey(item.id))

@@ -184,8 +184,6 @@ public sealed partial class sanguoSerializer : ProtoBuf.Meta.TypeModel
             case 148: return Read((sanguoprotocol.ArenaBattleRecordInfo)value, source);
             case 149: return Read((sanguoprotocol.ClientInfo)value, source);
             case 150: return Read((sanguoprotocol.ClientIdentifyInfo)value, source);
-            // This nested result type takes key 166, placed right before 167, the key that is
-            // handled differently.
             case 151: return Read((sanguoprotocol.IdentifyInfo)value, source);
             case 152: return Read((sanguoprotocol.GMLoginRequest)value, source);
             case 153: return Read((sanguoprotocol.GMCharSet)value, source);
@@ -201,6 +199,8 @@ public sealed partial class sanguoSerializer : ProtoBuf.Meta.TypeModel
             case 163: return Read((sanguoprotocol.GMPlayerCardQueryResult)value, source);
             case 164: return Read((sanguoprotocol.GMPlayerDiamondQuery)value, source);
             case 165: return Read((sanguoprotocol.GMPlayerDiamondQueryResult)value, source);
+            // This nested result type takes key 166, placed right before 167, the key that is
+            // handled differently.
             case 166: return Read((sanguoprotocol.GMPlayerDiamondQueryResult.GMOnePlayerDiamondQueryResult)value, source);
             // Key 167 is the only key that is not sent to the cast-and-Read pattern. The value is
             // passed on uncast, so any type check for this key happens inside _167 rather than
@@ -397,8 +397,6 @@ public sealed partial class sanguoSerializer : ProtoBuf.Meta.TypeModel
             case 349: return Read((sanguoprotocol.CSReqGlobalWarMasterCmd)value, source);
             case 350: return Read((sanguoprotocol.SCGlobalWarMasterCmd)value, source);
             case 351: return Read((sanguoprotocol.SSReqGlobalWarAct)value, source);
-            // The CC-prefixed types continue the same sequence without restarting, so their keys,
-            // 367 to 383, depend on every earlier entry keeping its number.
             case 352: return Read((sanguoprotocol.SSGlobalWarNotifyBuildingState)value, source);
             case 353: return Read((sanguoprotocol.SSGlobalWarNotifyPlayerState)value, source);
             case 354: return Read((sanguoprotocol.SSGlobalWarNotifyStage)value, source);
@@ -414,6 +412,8 @@ public sealed partial class sanguoSerializer : ProtoBuf.Meta.TypeModel
             case 364: return Read((sanguoprotocol.SCGlobalWarNotifyOpenFlag)value, source);
             case 365: return Read((sanguoprotocol.SSGlobalWarNotifyOpenFlag)value, source);
             case 366: return Read((sanguoprotocol.SCGlobalWarCanInvitedFriendList)value, source);
+            // The CC-prefixed types continue the same sequence without restarting, so their keys,
+            // 367 to 383, depend on every earlier entry keeping its number.
             case 367: return Read((sanguoprotocol.CCSelfBRecord)value, source);
             case 368: return Read((sanguoprotocol.CCSelfBRecordList)value, source);
             case 369: return Read((sanguoprotocol.CCPlayerbackAttacker)value, source);
@@ -442,8 +442,6 @@ public sealed partial class sanguoSerializer : ProtoBuf.Meta.TypeModel
             case 392: return Read((sanguoprotocol.TrainingBookInfo)value, source);
             case 393: return Read((sanguoprotocol.TrainingCardData)value, source);
             case 394: return Read((sanguoprotocol.TrainingCardInfo)value, source);
-            // This is the highest key handled. A key of 411 or above falls through to the default
-            // branch and yields null until a case for it is added here.
             case 395: return Read((sanguoprotocol.GiftPackageReq)value, source);
             case 396: return Read((sanguoprotocol.GiftPackageRsp)value, source);
             case 397: return Read((sanguoprotocol.GiftPackageBuyCountReset)value, source);
@@ -459,6 +457,8 @@ public sealed partial class sanguoSerializer : ProtoBuf.Meta.TypeModel
             case 407: return Read((sanguoprotocol.SCLoadBattleTroop)value, source);
             case 408: return Read((sanguoprotocol.SCCopyBattleTroop)value, source);
             case 409: return Read((sanguoprotocol.SCSetBattleTroop)value, source);
+            // This is the highest key handled. A key of 411 or above falls through to the default
+            // branch and yields null until a case for it is added here.
             case 410: return Read((sanguoprotocol.SCChangeBattleTroopOrder)value, source);
         }
     }
