@@ -203,10 +203,10 @@ public sealed partial class sanguoSerializer : ProtoBuf.Meta.TypeModel
             // handled differently.
             case 166: return Read((sanguoprotocol.GMPlayerDiamondQueryResult.GMOnePlayerDiamondQueryResult)value, source);
             // Key 167 is the only key that is not sent to the cast-and-Read pattern. The value is
-            // passed on uncast, so any type check for this key happens inside _167 rather than
-            // here. Keep this branch as it is when regenerating or editing the table, because
-            // changing it to the common pattern changes how key 167 is read.
-            case 167: return _167(value, source);
+            // passed on uncast, so any type check for this key happens inside ReadEPlayerAssetType
+            // rather than here. Keep this branch as it is when regenerating or editing the table,
+            // because changing it to the common pattern changes how key 167 is read.
+            case 167: return ReadEPlayerAssetType(value, source);
             // From here the common pattern resumes, and the numbering continues with no gap after
             // 167.
             case 168: return Read((sanguoprotocol.GMPlayerAssetQuery)value, source);
