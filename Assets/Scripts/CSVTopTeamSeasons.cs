@@ -90,7 +90,7 @@ public class CSVTopTeamSeasons
 	{
         if (_asset == null)
         {
-            Debug.LogError("_asset is null in InitCSV, the reason may be that CsvManager doesn't contain " + "CSVTopTeamSeasons");
+            Debug.LogError("_asset is null in InitCSV, the reason may be that CsvManager doesn't contain CSVTopTeamSeasons");
         }
 
         // Returns before any parsing, leaving m_kItems empty and _asset unreleased.
@@ -135,8 +135,8 @@ public class CSVTopTeamSeasons
                 // throws on its first missing column.
                 if (pars.Length != nColumnNum)
                 {
-                    Debug.LogError((string.Format("ColumnNum is not equal in line {0} of CSVTopTeamSeasons: {1} != {2}",
-                        nLine, pars.Length, nColumnNum)));
+                    Debug.LogError(string.Format("ColumnNum is not equal in line {0} of CSVTopTeamSeasons: {1} != {2}",
+                        nLine, pars.Length, nColumnNum));
                 }
 
                 CSVTopTeamSeasons.Item kItem = new CSVTopTeamSeasons.Item();
@@ -232,8 +232,8 @@ public class CSVTopTeamSeasons
                 // that row.
                 if (m_kItems.ContainsKey(kItem.id))
                 {
-                    Debug.LogError((string.Format("The id {0} is duplicated in CSVTopTeamSeasons, line {1}",
-                        kItem.id, nLine)));
+                    Debug.LogError(string.Format("The id {0} is duplicated in CSVTopTeamSeasons, line {1}",
+                        kItem.id, nLine));
                 }
 
                 m_kItems.Add(kItem.id, kItem);

@@ -61,7 +61,7 @@ public class CSVTopTeamServerList
 	{
         if (_asset == null)
         {
-            Debug.LogError("_asset is null in InitCSV, the reason may be that CsvManager doesn't contain " + "CSVTopTeamServerList");
+            Debug.LogError("_asset is null in InitCSV, the reason may be that CsvManager doesn't contain CSVTopTeamServerList");
         }
 
         // Returns with an empty table and without releasing _asset.
@@ -100,8 +100,8 @@ public class CSVTopTeamServerList
                  pars = CSVReader.SplitCsvLine(strLine);
                 if (pars.Length != nColumnNum)
                 {
-                    Debug.LogError((string.Format("ColumnNum is not equal in line {0} of CSVTopTeamServerList: {1} != {2}",
-                        nLine, pars.Length, nColumnNum)));
+                    Debug.LogError(string.Format("ColumnNum is not equal in line {0} of CSVTopTeamServerList: {1} != {2}",
+                        nLine, pars.Length, nColumnNum));
                 }
 
                 CSVTopTeamServerList.Item kItem = new CSVTopTeamServerList.Item();
@@ -120,8 +120,8 @@ public class CSVTopTeamServerList
                 // Only logged here; the Add that follows throws on the duplicate and ends loading.
                 if (m_kItems.ContainsKey(kItem.id))
                 {
-                    Debug.LogError((string.Format("The id {0} is duplicated in CSVTopTeamServerList, line {1}",
-                        kItem.id, nLine)));
+                    Debug.LogError(string.Format("The id {0} is duplicated in CSVTopTeamServerList, line {1}",
+                        kItem.id, nLine));
                 }
 
                 m_kItems.Add(kItem.id, kItem);

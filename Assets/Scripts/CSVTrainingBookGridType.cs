@@ -65,7 +65,7 @@ public class CSVTrainingBookGridType
 	{
         if (_asset == null)
         {
-            Debug.LogError("_asset is null in InitCSV, the reason may be that CsvManager doesn't contain " + "CSVTrainingBookGridType");
+            Debug.LogError("_asset is null in InitCSV, the reason may be that CsvManager doesn't contain CSVTrainingBookGridType");
         }
 
         // Returns early with m_kItems empty; the asset is not released on this path.
@@ -107,8 +107,8 @@ public class CSVTrainingBookGridType
                 // its first missing column.
                 if (pars.Length != nColumnNum)
                 {
-                    Debug.LogError((string.Format("ColumnNum is not equal in line {0} of CSVTrainingBookGridType: {1} != {2}",
-                        nLine, pars.Length, nColumnNum)));
+                    Debug.LogError(string.Format("ColumnNum is not equal in line {0} of CSVTrainingBookGridType: {1} != {2}",
+                        nLine, pars.Length, nColumnNum));
                 }
 
                 CSVTrainingBookGridType.Item kItem = new CSVTrainingBookGridType.Item();
@@ -142,8 +142,8 @@ public class CSVTrainingBookGridType
                 // The duplicate is logged, then Add throws, so later rows are not read.
                 if (m_kItems.ContainsKey(kItem.id))
                 {
-                    Debug.LogError((string.Format("The id {0} is duplicated in CSVTrainingBookGridType, line {1}",
-                        kItem.id, nLine)));
+                    Debug.LogError(string.Format("The id {0} is duplicated in CSVTrainingBookGridType, line {1}",
+                        kItem.id, nLine));
                 }
 
                 m_kItems.Add(kItem.id, kItem);

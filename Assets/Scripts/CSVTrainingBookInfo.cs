@@ -74,7 +74,7 @@ public class CSVTrainingBookInfo
 	{
         if (_asset == null)
         {
-            Debug.LogError("_asset is null in InitCSV, the reason may be that CsvManager doesn't contain " + "CSVTrainingBookInfo");
+            Debug.LogError("_asset is null in InitCSV, the reason may be that CsvManager doesn't contain CSVTrainingBookInfo");
         }
 
         // Returns without loading or releasing the asset.
@@ -114,8 +114,8 @@ public class CSVTrainingBookInfo
                 // A mismatch is logged only; a short row then throws on its first missing column.
                 if (pars.Length != nColumnNum)
                 {
-                    Debug.LogError((string.Format("ColumnNum is not equal in line {0} of CSVTrainingBookInfo: {1} != {2}",
-                        nLine, pars.Length, nColumnNum)));
+                    Debug.LogError(string.Format("ColumnNum is not equal in line {0} of CSVTrainingBookInfo: {1} != {2}",
+                        nLine, pars.Length, nColumnNum));
                 }
 
                 CSVTrainingBookInfo.Item kItem = new CSVTrainingBookInfo.Item();
@@ -196,8 +196,8 @@ public class CSVTrainingBookInfo
                 // Logged, then Add throws, so loading stops at the first repeated id.
                 if (m_kItems.ContainsKey(kItem.id))
                 {
-                    Debug.LogError((string.Format("The id {0} is duplicated in CSVTrainingBookInfo, line {1}",
-                        kItem.id, nLine)));
+                    Debug.LogError(string.Format("The id {0} is duplicated in CSVTrainingBookInfo, line {1}",
+                        kItem.id, nLine));
                 }
 
                 m_kItems.Add(kItem.id, kItem);
